@@ -1174,7 +1174,6 @@ namespace DeviceConnect
             this.Btn_GL.TabIndex = 79;
             this.Btn_GL.Text = "Open_GL";
             this.Btn_GL.UseVisualStyleBackColor = true;
-            this.Btn_GL.Visible = false;
             this.Btn_GL.Click += new System.EventHandler(this.Btn_GL_Click);
             // 
             // Form_Main

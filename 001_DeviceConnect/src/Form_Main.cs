@@ -814,9 +814,9 @@ namespace DeviceConnect
                 Label_Connect.Text = MyDevice.Status;
             }
             //*****//
-            if (MyDevice.Status == "△ 処理中")
+            if (MyDevice.Status.StartsWith("△処理中"))
             {
-                // Status strings are matched literally: processing turns the label yellow,
+                // Status strings are matched by their leading state: processing turns the label yellow,
                 // connected turns it lime and not connected turns it white. Any other text keeps
                 // the previous colour.
                 if (Label_Connect.BackColor != Color.Yellow)
@@ -824,14 +824,14 @@ namespace DeviceConnect
                     Label_Connect.BackColor = Color.Yellow;
                 }
             }
-            else if(MyDevice.Status == "● 接続中")
+            else if(MyDevice.Status.StartsWith("●接続中"))
             {
                 if (Label_Connect.BackColor != Color.Lime)
                 {
                     Label_Connect.BackColor = Color.Lime;
                 }
             }
-            else if (MyDevice.Status == "× 未接続")
+            else if (MyDevice.Status.StartsWith("×未接続"))
             {
                 if (Label_Connect.BackColor != Color.White)
                 {
@@ -1096,8 +1096,7 @@ namespace DeviceConnect
         }
 
         /// <summary>
-        /// The button is hidden at start-up, and each click that does reach it opens a new,
-        /// separate Form_GL window.
+        /// Each click opens a new, separate Form_GL window.
         /// </summary>
         private void Btn_GL_Click(object sender, EventArgs e)
         {

@@ -24,6 +24,7 @@ namespace DeviceConnect
 
         private void Btn_UDP_03_Click(object sender, EventArgs e)
         {
+            Set_Device();
             MyDevice_GL.Flag_Try_Connect = true;
             // This blocks the UI thread, polling every 100 ms, until Message is non-empty; with no
             // reply the window stops responding.
