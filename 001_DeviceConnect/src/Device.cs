@@ -815,6 +815,12 @@ namespace DeviceConnect
                 {
                     Monitor.Exit(MyLock);
                 }
+                // With no frame to send the cycle waits on nothing, so the loop waits 10 ms
+                // outside the lock before it checks again.
+                if (Count_Data == 0)
+                {
+                    Thread.Sleep(10);
+                }
             }
         }
         // 値書き込みスレッド関数 hitachi

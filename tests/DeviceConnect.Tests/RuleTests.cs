@@ -196,4 +196,26 @@ namespace DeviceConnect.Tests
             Assert.Equal(10, item.Graph_High);
         }
     }
+
+    public class DeviceTests
+    {
+        [Fact]
+        public void PollLoop_WithNoItems_DoesNotSpin()
+        {
+            using (DeviceStubs.ControllerStub plc = new DeviceStubs.ControllerStub(0))
+            {
+                Device device = new Device(new[] { "0", "PLC", "0", "127.0.0.1", plc.Port.ToString(), "0", "255", "1023", "0" });
+                device.Flag_Try_Connect = true;
+                Assert.True(Ui.Until(() => device.Flag_Connect));
+                System.Diagnostics.Process self = System.Diagnostics.Process.GetCurrentProcess();
+                TimeSpan before = self.TotalProcessorTime;
+                System.Threading.Thread.Sleep(1000);
+                self.Refresh();
+                double used = (self.TotalProcessorTime - before).TotalMilliseconds;
+                device.Flag_Try_Connect = false;
+                Assert.True(Ui.Until(() => !device.Flag_Connect));
+                Assert.True(used < 500, used + " ms of CPU in 1 s");
+            }
+        }
+    }
 }
