@@ -217,15 +217,15 @@ namespace DeviceConnect
                         Array_Return[1] = (byte)((Value & 0xff0000) >> 16);
                         Array_Return[0] = 0xc4;
                         break;
-                    // An unrecognised type string is not rejected. It returns 0x90, 0, 0, 0, the
-                    // same bytes as MR number "0".
+                    // An unrecognised type string is rejected with null, as the catch below
+                    // rejects a number that cannot be parsed.
                     default:
                         Value = 0;
                         Array_Return[3] = (byte)(Value & 0xff);
                         Array_Return[2] = (byte)((Value & 0xff00) >> 8);
                         Array_Return[1] = (byte)((Value & 0xff0000) >> 16);
                         Array_Return[0] = 0x90;
-                        break;
+                        return null;
                 }
             }
             catch

@@ -636,10 +636,19 @@ namespace DeviceConnect
                     {
                         IPInterfaceProperties ipProperties = MyNetInterface.GetIPProperties();
                         UnicastIPAddressInformationCollection ipAddr = ipProperties.UnicastAddresses;
-                        // ローカルの IPと port を指定
-                        EP_Local = new IPEndPoint(ipProperties.UnicastAddresses[0].Address, 0);
-                        Connect_Socket_Read.Bind(EP_Local);
-                        Socket_Write.Bind(EP_Local);
+                        // Both sockets are IPv4, so they bind to the first IPv4 address, as in
+                        // Connect_TCP.
+                        for (int i = 0; i < ipAddr.Count; i++)
+                        {
+                            if (ipAddr[i].Address.AddressFamily == AddressFamily.InterNetwork)
+                            {
+                                // ローカルの IPと port を指定
+                                EP_Local = new IPEndPoint(ipAddr[i].Address, 0);
+                                Connect_Socket_Read.Bind(EP_Local);
+                                Socket_Write.Bind(EP_Local);
+                                break;
+                            }
+                        }
                         ipProperties = null;
                     }
                 }
@@ -681,9 +690,10 @@ namespace DeviceConnect
         {
             try
             {
-                // Shutdown errors are ignored. Setting Connect_Socket_Read to null ends the poll
-                // loop, whose while condition tests it. Clearing Flag_Connect lets the monitor
-                // reconnect if a connection is still requested.
+                // Shutdown errors are ignored, and the socket is closed either way, with the UDP
+                // write socket that Connect_UDP opened. Setting Connect_Socket_Read to null ends
+                // the poll loop, whose while condition tests it. Clearing Flag_Connect lets the
+                // monitor reconnect if a connection is still requested.
                 if (Connect_Socket_Read != null)
                 {
                     Connect_Socket_Read.Shutdown(SocketShutdown.Both);
@@ -694,6 +704,15 @@ namespace DeviceConnect
             }
             finally
             {
+                if (Connect_Socket_Read != null)
+                {
+                    Connect_Socket_Read.Close();
+                }
+                if (Type_Protcol == 11 && Socket_Write != null)
+                {
+                    Socket_Write.Close();
+                    Socket_Write = null;
+                }
                 Connect_Socket_Read = null;
                 Flag_Connect = false;
             }
@@ -806,8 +825,10 @@ namespace DeviceConnect
                 }
                 catch
                 {
-                    // Any error, including a null socket after Down, waits 10 ms and zeroes the
-                    // scan time. The loop ends when Connect_Socket_Read is null at its next check.
+                    // Any error, including a null socket after Down, stops the time-out of the
+                    // failed cycle, waits 10 ms and zeroes the scan time. The loop ends when
+                    // Connect_Socket_Read is null at its next check.
+                    MyTimer1.Stop();
                     Thread.Sleep(10);
                     timeCount_Scan = 0;
                 }
@@ -883,6 +904,7 @@ namespace DeviceConnect
                 }
                 catch
                 {
+                    MyTimer1.Stop();
                     Thread.Sleep(10);
                     timeCount_Scan = 0;
                 }
@@ -913,7 +935,8 @@ namespace DeviceConnect
             // Returns 1 for an empty list, 2 when there is no write socket, 3 when
             // Protocol.Make_Command_Send_Bit returns null, and 0 after one send and reply. Socket
             // errors are not caught and reach the caller. Socket_Write is created by Connect_UDP
-            // and set to null by a successful byte-array write.
+            // and closed and set to null by a byte-array write. The connect routines clear
+            // EP_Server, so the endpoint is built here from IP and Port.
             if (_list.Count > 0)
             {
                 if (Socket_Write != null)
@@ -922,7 +945,7 @@ namespace DeviceConnect
                     if (Array_Send != null)
                     {
                         Byte[] Array_Receive = new byte[1024];
-                        Socket_Write.Connect(EP_Server);
+                        Socket_Write.Connect(new IPEndPoint(new IPAddress(IP), Port));
                         Socket_Write.Send(Array_Send, Array_Send.Length, SocketFlags.None);
                         Socket_Write.Receive(Array_Receive, Array_Receive.Length, SocketFlags.None);
                         Socket_Write.Disconnect(true);
@@ -969,17 +992,22 @@ namespace DeviceConnect
         public int Send_Write(ItemData _item, byte[] _value)
         {
             // Each call opens, uses and disposes its own TCP socket in Socket_Write, whatever the
-            // protocol. After a successful call Socket_Write is null, so the list overload returns
-            // 2 until the next UDP connect.
+            // protocol, and closes the UDP write socket held there before. After the call
+            // Socket_Write is null, so the list overload returns 2 until the next UDP connect.
             try
             {
+                if (Socket_Write != null)
+                {
+                    Socket_Write.Close();
+                }
                 // 指定したアドレスとポート番号と TCPで通信する
                 Socket_Write = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
                 // ローカル側でバインドするインターフェイスをセットする。
                 {
-                    // Binds to EP_Local from the last connect. Unlike in the connect methods there
-                    // is no inner catch, so a bind error returns 2.
-                    if (MyNetInterface != null)
+                    // Binds to EP_Local from the last connect, unless that connect found no IPv4
+                    // address to bind to. Unlike in the connect methods there is no inner catch,
+                    // so a bind error returns 2.
+                    if (MyNetInterface != null && EP_Local != null)
                     {
                         IPInterfaceProperties ipProperties = MyNetInterface.GetIPProperties();
                         UnicastIPAddressInformationCollection ipAddr = ipProperties.UnicastAddresses;
@@ -1016,7 +1044,13 @@ namespace DeviceConnect
             }
             catch
             {
-                // Any failure while building, connecting, sending or receiving returns 2.
+                // Any failure while building, connecting, sending or receiving closes the socket
+                // and returns 2.
+                if (Socket_Write != null)
+                {
+                    Socket_Write.Close();
+                    Socket_Write = null;
+                }
                 return 2;
             }
         }

@@ -116,12 +116,14 @@ namespace DeviceConnect
                //===４．各文字限定のPress登録
                TBox_No_PC.KeyPress += new KeyPressEventHandler(Input_TextBox);
                TBox_No_IO_A.KeyPress += new KeyPressEventHandler(Input_TextBox);
+               TBox_No_IO_B.KeyPress += new KeyPressEventHandler(Input_TextBox);
                TBox_No_Unit.KeyPress += new KeyPressEventHandler(Input_TextBox);
                TBox_No_NetWork.KeyPress += new KeyPressEventHandler(Input_TextBox);
 
                // Two characters keep each station number within one byte when parsed as hex.
                TBox_No_PC.MaxLength = 2;
                TBox_No_IO_A.MaxLength = 2;
+               TBox_No_IO_B.MaxLength = 2;
                TBox_No_Unit.MaxLength = 2;
                TBox_No_NetWork.MaxLength = 2;
                //===５．アダプター情報
@@ -586,48 +588,48 @@ namespace DeviceConnect
                     {
                         case 0:           //bit
 
-                            // For Bit, any nonzero integer writes true, and text that does not
-                            // parse writes 0, so false.
+                            // For Bit, any nonzero integer writes true. Text that does not
+                            // parse is warned of and nothing is written.
                             try { value_int = int.Parse(TBox_Value_Send.Text); }
-                            catch { value_int = 0; }
+                            catch { MessageBox.Show("書き込む値が不正です", "", MessageBoxButtons.OK, MessageBoxIcon.Warning); return; }
                             if (value_int != 0) value_bool = true;
 
                             MyDevice.Send_Write_Bit(type_address, no_address, value_bool);
                             break;
 
                         case 1:           //ushort
-                            // Each type falls back to 0 when parsing fails or the value is out of
-                            // range for the type, so a write is still sent.
+                            // Each type warns and sends nothing when parsing fails or the value is
+                            // out of range for the type.
                             try { value_ushort = ushort.Parse(TBox_Value_Send.Text); }
-                            catch { value_ushort = 0; }
+                            catch { MessageBox.Show("書き込む値が不正です", "", MessageBoxButtons.OK, MessageBoxIcon.Warning); return; }
 
                             MyDevice.Send_Write_Ushort(type_address, no_address, value_ushort);
                             break;
 
                         case 2:           //short
                             try { value_short = short.Parse(TBox_Value_Send.Text); }
-                            catch { value_short = 0; }
+                            catch { MessageBox.Show("書き込む値が不正です", "", MessageBoxButtons.OK, MessageBoxIcon.Warning); return; }
 
                             MyDevice.Send_Write_Short(type_address, no_address, value_short);
                             break;
 
                         case 3:           //uint
                             try { value_uint = uint.Parse(TBox_Value_Send.Text); }
-                            catch { value_uint = 0; }
+                            catch { MessageBox.Show("書き込む値が不正です", "", MessageBoxButtons.OK, MessageBoxIcon.Warning); return; }
 
                             MyDevice.Send_Write_Uint(type_address, no_address, value_uint);
                             break;
 
                         case 4:           //int
                             try { value_int = int.Parse(TBox_Value_Send.Text); }
-                            catch { value_int = 0; }
+                            catch { MessageBox.Show("書き込む値が不正です", "", MessageBoxButtons.OK, MessageBoxIcon.Warning); return; }
 
                             MyDevice.Send_Write_Int(type_address, no_address, value_int);
                             break;
 
                         case 5:           //float
                             try { value_float = float.Parse(TBox_Value_Send.Text); }
-                            catch { value_float = 0; }
+                            catch { MessageBox.Show("書き込む値が不正です", "", MessageBoxButtons.OK, MessageBoxIcon.Warning); return; }
 
                             MyDevice.Send_Write_Float(type_address, no_address, value_float);
                             break;
@@ -846,8 +848,9 @@ namespace DeviceConnect
                     // DHCPサーバアドレス 取得
                     //----------------------------------------------------------//
                     IPv4InterfaceProperties prIPv4 = prNet.GetIPv4Properties();
-                    // Only the first DHCP server address is shown.
-                    if (prIPv4.IsDhcpEnabled) Label_Adapter_DHCP.Text = prNet.DhcpServerAddresses[0].ToString();
+                    // Only the first DHCP server address is shown, when DHCP is on and a server is
+                    // known.
+                    if (prIPv4.IsDhcpEnabled && prNet.DhcpServerAddresses.Count > 0) Label_Adapter_DHCP.Text = prNet.DhcpServerAddresses[0].ToString();
                     else Label_Adapter_DHCP.Text = "無効";
                     //----------------------------------------------------------//
                     // DNSサーバアドレス 取得

@@ -147,9 +147,10 @@ namespace DeviceConnect
             String_Argument = null;
             //*****//
             TBox_No_PC.KeyPress += new KeyPressEventHandler(Input_TextBox);
-            // Routes typed characters in the four station boxes through Input_TextBox, which lets
+            // Routes typed characters in the five station boxes through Input_TextBox, which lets
             // only hex digits and backspace through.
             TBox_No_IO_A.KeyPress += new KeyPressEventHandler(Input_TextBox);
+            TBox_No_IO_B.KeyPress += new KeyPressEventHandler(Input_TextBox);
             TBox_No_Unit.KeyPress += new KeyPressEventHandler(Input_TextBox);
             TBox_No_NetWork.KeyPress += new KeyPressEventHandler(Input_TextBox);                     
             //*****//
@@ -157,6 +158,7 @@ namespace DeviceConnect
             // Combined with the hex-only key filter, each station box holds at most two hex
             // digits, so it always fits one byte (00 to FF) when converted on connect.
             TBox_No_IO_A.MaxLength = 2;
+            TBox_No_IO_B.MaxLength = 2;
             TBox_No_Unit.MaxLength = 2;
             TBox_No_NetWork.MaxLength = 2;                       
             //*****//
@@ -621,8 +623,9 @@ namespace DeviceConnect
                     //*****//
                     StringBuilder IP_SB = new StringBuilder();
                     // The octet texts are joined again here, so any edits made after start-up
-                    // reach MyDevice through Set_Address together with the port parsed by
-                    // int.Parse.
+                    // reach MyDevice through Set_Address together with the port. A port that is
+                    // not a number, or an address that Set_Address refuses, is warned of and the
+                    // toggle goes back off, which unlocks the fields again.
                     IP_SB.Append(TBox_IP_00.Text);
                     IP_SB.Append(".");
                     IP_SB.Append(TBox_IP_01.Text);
@@ -631,7 +634,13 @@ namespace DeviceConnect
                     IP_SB.Append(".");
                     IP_SB.Append(TBox_IP_03.Text);
                     //*****//
-                    MyDevice.Set_Address(IP_SB.ToString(), int.Parse(TBox_Port.Text));
+                    int Port;
+                    if (!int.TryParse(TBox_Port.Text, out Port) || MyDevice.Set_Address(IP_SB.ToString(), Port) != 0)
+                    {
+                        MessageBox.Show("IPアドレスまたはポート番号が不正です", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        Check_Connect.Checked = false;
+                        return;
+                    }
                     IP_SB = null;
                     //*****//
                     MyDevice.Set_NetWork(Convert.ToByte(TBox_No_NetWork.Text, 16));                    
@@ -711,8 +720,8 @@ namespace DeviceConnect
                             break;
                         case 1:
                             // A parse failure in any case, such as "70000" for the 16-bit unsigned
-                            // type, throws before ItemData is built, so control reaches the empty
-                            // catch below and nothing is sent.
+                            // type, throws before ItemData is built, so control reaches the catch
+                            // below, which warns, and nothing is sent.
                             Value = BitConverter.GetBytes(ushort.Parse(TBox_Value_Send.Text));
                             break;
                         case 2:
@@ -733,7 +742,11 @@ namespace DeviceConnect
                     // This ItemData carries only the address kind and number; the encoded bytes
                     // travel separately to Send_Write.
                     ItemData IData = new ItemData(Type_Address, No_Address);
-                    MyDevice.Send_Write(IData, Value);
+                    // Send_Write returns 0 only when the controller answered the write.
+                    if (MyDevice.Send_Write(IData, Value) != 0)
+                    {
+                        MessageBox.Show("書き込みに失敗しました", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    }
                     //*****//
                     IData = null;
                     Value = null;
@@ -742,7 +755,7 @@ namespace DeviceConnect
                 }
                 catch
                 {
-
+                    MessageBox.Show("書き込む値が不正です", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
                 #endregion
             }

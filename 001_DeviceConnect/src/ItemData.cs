@@ -105,8 +105,12 @@ namespace DeviceConnect
                 switch (this.Type_Value)
                 {
                     case 100:
-                        // Depends on Value_Byte having been filled by Set_Value; for type 100 that
-                        // is the four bytes last copied from a reply.
+                        // Shows the four bytes last copied from a reply by Set_Value; before the
+                        // first reply there are none, and the text is empty.
+                        if (this.Value_Byte == null)
+                        {
+                            return String.Empty;
+                        }
                         return System.Text.Encoding.GetEncoding("shift-jis").GetString(this.Value_Byte);
                     default:
                         return _Value.ToString(this.FloatCount);
@@ -338,15 +342,15 @@ namespace DeviceConnect
                         }
 
                         // Takes the low bit of the 16-bit word: bytes 0x03 0x00 give 3 % 2 = 1,
-                        // which stores 0 in Value_Byte[0] while the scaled Value uses 1.
+                        // which is stored in Value_Byte[0] and used for the scaled Value.
                         _value = BitConverter.ToUInt16(_Data, _Index) % 2;
                         if (_value == 0)
                         {
-                            this.Value_Byte[0] = 1;
+                            this.Value_Byte[0] = 0;
                         }
                         else
                         {
-                            this.Value_Byte[0] = 0;
+                            this.Value_Byte[0] = 1;
                         }
                         break;
                     case 0x01://short（16Bit・符号無し）

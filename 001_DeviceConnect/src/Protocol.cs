@@ -706,14 +706,16 @@ namespace DeviceConnect
             _item_bytes[12] = 0x14;
             _item_bytes[13] = 0x00;
             _item_bytes[14] = 0x00;
-            _item_bytes[15] = 0x01;                 //サブヘッダ5+IOユニット2+マルチドロップ局番1+応答監視タイマ2+データタリ数2(電文長)+監視タイマ2+コマンド2+サブコマンド2+データ数4
-            _item_bytes[16] = 0x00;
+            _item_bytes[15] = 0x00;
+            _item_bytes[16] = 0x01;                 //サブヘッダ5+IOユニット2+マルチドロップ局番1+応答監視タイマ2+データタリ数2(電文長)+監視タイマ2+コマンド2+サブコマンド2+データ数4
             _item_bytes[17] = _item.Adress[3];
             _item_bytes[18] = _item.Adress[2];
             _item_bytes[19] = _item.Adress[1];
             _item_bytes[20] = _item.Adress[0];
             _item_bytes[21] = _value_byte[0];
             _item_bytes[22] = _value_byte[1];
+            _item_bytes[23] = _value_byte[2];
+            _item_bytes[24] = _value_byte[3];
 
             _D = null;
             _value_byte = null;

@@ -9,8 +9,8 @@ namespace DeviceConnect
     public static class DataChange
     {
         /// <summary>
-        /// Returns null when parsing fails, the bit part exceeds 15, or the value is out of range;
-        /// an unknown area name gives area byte 0x90 with address 0.
+        /// Returns null when parsing fails, the bit part exceeds 15, the value is out of range, or
+        /// the area name is unknown.
         /// </summary>
         public static byte[] Change(string _Type, string _No)
         {
@@ -192,14 +192,14 @@ namespace DeviceConnect
                         break;
 
 
-                    // An unknown area name is not an error here: it returns a code, not null.
+                    // An unknown area name is an error too: it returns null.
                     default:
                         Val = 0;
                         B[3] = (byte)((Val & 0x0FF));
                         B[2] = (byte)((Val & 0xFF00) >> 8);
                         B[1] = (byte)((Val & 0xFF0000) >> 16);
                         B[0] = 0x90;
-                        break;
+                        return null;
 
                 }
                 return B;

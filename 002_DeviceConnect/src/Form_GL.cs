@@ -26,9 +26,10 @@ namespace DeviceConnect
         {
             Set_Device();
             MyDevice_GL.Flag_Try_Connect = true;
-            // This blocks the UI thread, polling every 100 ms, until Message is non-empty; with no
-            // reply the window stops responding.
-            while (MyDevice_GL.Message.Length == 0)
+            // This blocks the UI thread, polling every 100 ms, until Message is non-empty or 5 s
+            // have passed; with no reply by then the box shows the empty Message.
+            DateTime Time_End = DateTime.Now.AddSeconds(5);
+            while (MyDevice_GL.Message.Length == 0 && DateTime.Now < Time_End)
             {
                 System.Threading.Thread.Sleep(100);
             }

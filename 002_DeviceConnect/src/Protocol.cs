@@ -255,10 +255,9 @@ namespace DeviceConnect
                     }
                     else
                     {
-                        // When block i starts before the last 16-bit item, this count is every
-                        // remaining 16-bit item, not just the ones in this block. If more than 190
-                        // of them remain, the byte cast truncates the value.
-                        T_L_MOX_Dum = (byte)(Bit16_Cnt - T_L_MX_Dum);
+                        // When block i starts before the last 16-bit item, this count is the
+                        // remaining 16-bit items, capped at the block size of 190.
+                        T_L_MOX_Dum = (byte)Math.Min(Bit16_Cnt - T_L_MX_Dum, MaxItem_Keyence_TCP);
                     }
                     t_Cmd[15] = T_L_MOX_Dum;
 
@@ -1027,8 +1026,8 @@ namespace DeviceConnect
             t_Cmd[14] = 0x00;
 
             // 要求データ長数
-            t_Cmd[15] = 0x01;
-            t_Cmd[16] = 0x00;
+            t_Cmd[15] = 0x00;
+            t_Cmd[16] = 0x01;
 
             // 制御コードI/O
             t_Cmd[17] = _item.Adress[3];
@@ -1039,6 +1038,8 @@ namespace DeviceConnect
             // 値
             t_Cmd[21] = value[0];
             t_Cmd[22] = value[1];
+            t_Cmd[23] = value[2];
+            t_Cmd[24] = value[3];
 
             Ctrl_TCP = null;
             value = null;

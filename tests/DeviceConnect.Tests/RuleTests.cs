@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
 using Xunit;
 
 namespace DeviceConnect.Tests
@@ -31,11 +34,11 @@ namespace DeviceConnect.Tests
         }
 
         [Fact]
-        public void BadInput_GivesNullOrTheDefault()
+        public void BadInputOrAnUnknownKind_GivesNull()
         {
             Assert.Null(DataChange.Change("DM", "x1"));
             Assert.Null(DataChange.Change("B", "G"));
-            Assert.Equal(new byte[] { 0x90, 0x00, 0x00, 0x00 }, DataChange.Change("QQ", "5"));
+            Assert.Null(DataChange.Change("QQ", "5"));
         }
     }
 
@@ -159,6 +162,8 @@ namespace DeviceConnect.Tests
             Assert.Equal(16777216, Read(3, 0x00, 0x00, 0x00, 0x01));
             Assert.Equal(-2, Read(4, 0xFE, 0xFF, 0xFF, 0xFF));
             Assert.Equal(1.5, Read(5, BitConverter.GetBytes(1.5f)));
+            // Text shows nothing until a reply has been decoded.
+            Assert.Equal("", new ItemData("DM", "0", 100, 0, 1f).Value_string);
         }
 
         [Fact]
@@ -199,6 +204,44 @@ namespace DeviceConnect.Tests
 
     public class DeviceTests
     {
+        [Fact]
+        public void BitListWrite_AfterUdpConnect_ReachesTheDevice()
+        {
+            using (UdpClient peer = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+            {
+                // A peer that answers every datagram with itself and keeps the bit write.
+                byte[] written = null;
+                new Thread(() =>
+                {
+                    try
+                    {
+                        while (true)
+                        {
+                            IPEndPoint from = null;
+                            byte[] got = peer.Receive(ref from);
+                            if (got.Length > 13 && got[11] == 0x02 && got[12] == 0x14 && got[13] == 0x01)
+                            {
+                                written = got;
+                            }
+                            peer.Send(got, got.Length, from);
+                        }
+                    }
+                    catch (Exception)
+                    {
+                    }
+                }) { IsBackground = true }.Start();
+                int port = ((IPEndPoint)peer.Client.LocalEndPoint).Port;
+                Device device = new Device(new[] { "0", "GL_UDP", "11", "127.0.0.1", port.ToString(), "0", "0" });
+                device.Flag_Try_Connect = true;
+                Assert.True(Ui.Until(() => device.Flag_Connect));
+                List<ItemData> points = new List<ItemData> { new ItemData("B", "1F", 0, 0, 1f) };
+                Assert.Equal(0, device.Send_Write(points, new List<bool> { true }));
+                Assert.Equal(new byte[] { 0x1F, 0, 0, 0xa0, 1 }, written.Skip(16));
+                device.Flag_Try_Connect = false;
+                Assert.True(Ui.Until(() => !device.Flag_Connect));
+            }
+        }
+
         [Fact]
         public void PollLoop_WithNoItems_DoesNotSpin()
         {

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading;
@@ -43,6 +44,26 @@ namespace DeviceConnect.Tests
                 Thread.Sleep(20);
             }
             return true;
+        }
+
+        // Runs _act and closes each window it opens over _form, as a user closes a warning;
+        // true where one opened.
+        public static bool Warns(Form _form, Action _act)
+        {
+            bool warned = false;
+            System.Windows.Forms.Timer dismiss = new System.Windows.Forms.Timer { Interval = 200 };
+            dismiss.Tick += (s, e) =>
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f != _form).ToList())
+                {
+                    warned = true;
+                    open.Close();
+                }
+            };
+            dismiss.Start();
+            _act();
+            dismiss.Stop();
+            return warned;
         }
 
         public static T Get<T>(object _form, string _name)
