@@ -723,10 +723,10 @@ namespace DeviceConnect
             // A one-shot 60-second timer is started before each cycle and stopped after it.
             // Stopping and starting again resets the countdown, so only a single cycle that blocks
             // for longer than 60 s fires TimeOut_00.
-            System.Timers.Timer MyTimer1 = new System.Timers.Timer();
-            MyTimer1.Elapsed += TimeOut_00;
-            MyTimer1.Interval = 60000;
-            MyTimer1.AutoReset = false;
+            System.Timers.Timer Timer_TimeOut = new System.Timers.Timer();
+            Timer_TimeOut.Elapsed += TimeOut_00;
+            Timer_TimeOut.Interval = 60000;
+            Timer_TimeOut.AutoReset = false;
             DateTime TimeStart;
             DateTime TimeNow;
             int Index_Response_Temp = 0;
@@ -763,7 +763,7 @@ namespace DeviceConnect
                         }
                         TimeStart = DateTime.Now;
 
-                        MyTimer1.Start();
+                        Timer_TimeOut.Start();
                         // サーバーへデータを送信する
                         for (int i = 0; i < Count_Data; i++)
                         {
@@ -816,7 +816,7 @@ namespace DeviceConnect
                                 }
                             }
                         }
-                        MyTimer1.Stop();
+                        Timer_TimeOut.Stop();
                         TimeNow = DateTime.Now;
                         // Scan time runs from the first send to the last reply of the cycle, in
                         // milliseconds.
@@ -828,7 +828,7 @@ namespace DeviceConnect
                     // Any error, including a null socket after Down, stops the time-out of the
                     // failed cycle, waits 10 ms and zeroes the scan time. The loop ends when
                     // Connect_Socket_Read is null at its next check.
-                    MyTimer1.Stop();
+                    Timer_TimeOut.Stop();
                     Thread.Sleep(10);
                     timeCount_Scan = 0;
                 }
@@ -852,10 +852,10 @@ namespace DeviceConnect
         {
             // Uses the same timeout and lock scheme as Get_Value_00, but stores reply text in
             // Message instead of updating item values.
-            System.Timers.Timer MyTimer1 = new System.Timers.Timer();
-            MyTimer1.Elapsed += TimeOut_00;
-            MyTimer1.Interval = 60000;
-            MyTimer1.AutoReset = false;
+            System.Timers.Timer Timer_TimeOut = new System.Timers.Timer();
+            Timer_TimeOut.Elapsed += TimeOut_00;
+            Timer_TimeOut.Interval = 60000;
+            Timer_TimeOut.AutoReset = false;
 
             while (Connect_Socket_Read != null)
             {
@@ -870,7 +870,7 @@ namespace DeviceConnect
                             Flag_Change_Item = false;
                         }
                         DateTime TimeStart = DateTime.Now;
-                        MyTimer1.Start();
+                        Timer_TimeOut.Start();
 
                         int Count_Data = 0;
                         // Frame 0 is sent and its reply is read but not used. Only the reply to
@@ -897,14 +897,14 @@ namespace DeviceConnect
                         Message = tempMessage.ToString();
                         tempMessage = null;
 
-                        MyTimer1.Stop();
+                        Timer_TimeOut.Stop();
                         DateTime TimeNow = DateTime.Now;
                         timeCount_Scan = (TimeNow - TimeStart).TotalMilliseconds;
                     }
                 }
                 catch
                 {
-                    MyTimer1.Stop();
+                    Timer_TimeOut.Stop();
                     Thread.Sleep(10);
                     timeCount_Scan = 0;
                 }

@@ -40,7 +40,7 @@ namespace DeviceConnect
         /// <param name="_baudrate">ボーレート</param>
         /// <param name="_handshake"></param>
         /// <returns></returns>
-        public static SerialPort Set_SreialPort(String _com, int _parity, int _stopbit, int _databits, int _baudrate, int _handshake)
+        public static SerialPort Set_SerialPort(String _com, int _parity, int _stopbit, int _databits, int _baudrate, int _handshake)
         {
             SerialPort t = new SerialPort();
 
@@ -192,11 +192,11 @@ namespace DeviceConnect
                 byte[] t_Cmd = null;
                 int t_Count = 0;
 
-                byte T_L_MOX_Dum = 0;
-                int T_L_MOY_Dum = 0;
-                int T_L_MX_Dum = 0;
+                byte Count_This_16 = 0;
+                int Index_End = 0;
+                int Index_Start = 0;
 
-                int Con32count = 0;
+                int Index_32 = 0;
                 // 制御コードの作成
                 for (int i = 0; i < t_All_Cmd.Length; i++)
                 {
@@ -245,38 +245,38 @@ namespace DeviceConnect
                     t_Cmd[14] = 0x00;
 
                     // 16bitブロック数
-                    T_L_MX_Dum = MaxItem_Keyence_TCP * i;
+                    Index_Start = MaxItem_Keyence_TCP * i;
 
                     // Byte 15 is the number of 16-bit items in this frame. Once block i starts
                     // past the last 16-bit item, the count is clamped to 0.
-                    if ((Bit16_Cnt - T_L_MX_Dum) < 0)
+                    if ((Bit16_Cnt - Index_Start) < 0)
                     {
-                        T_L_MOX_Dum = 0;
+                        Count_This_16 = 0;
                     }
                     else
                     {
                         // When block i starts before the last 16-bit item, this count is the
                         // remaining 16-bit items, capped at the block size of 190.
-                        T_L_MOX_Dum = (byte)Math.Min(Bit16_Cnt - T_L_MX_Dum, MaxItem_Keyence_TCP);
+                        Count_This_16 = (byte)Math.Min(Bit16_Cnt - Index_Start, MaxItem_Keyence_TCP);
                     }
-                    t_Cmd[15] = T_L_MOX_Dum;
+                    t_Cmd[15] = Count_This_16;
 
                     // 32bitブロック数
                     if (i == (t_All_Cmd.Length - 1))
                     {
-                        T_L_MOY_Dum = All_Cnt;
+                        Index_End = All_Cnt;
                     }
                     else
                     {
-                        T_L_MOY_Dum = ((MaxItem_Keyence_TCP * (i + 1)));
+                        Index_End = ((MaxItem_Keyence_TCP * (i + 1)));
                     }
 
                     // Byte 16 is the number of 32-bit items in this frame. It is the block's item
                     // count minus the 16-bit count in byte 15.
-                    t_Cmd[16] = (byte)(T_L_MOY_Dum - T_L_MOX_Dum - ((MaxItem_Keyence_TCP * i)));
+                    t_Cmd[16] = (byte)(Index_End - Count_This_16 - ((MaxItem_Keyence_TCP * i)));
 
                     // 制御コードI/O
-                    for (int j = (MaxItem_Keyence_TCP * i); j < T_L_MOY_Dum; j++)
+                    for (int j = (MaxItem_Keyence_TCP * i); j < Index_End; j++)
                     {
                         // Indices below Bit16_Cnt read from l16. Later indices are shifted by
                         // Bit16_Cnt to index into l32.
@@ -285,18 +285,18 @@ namespace DeviceConnect
                             // Each address is written with its byte order reversed: Adress[3] goes
                             // first and Adress[0] last. Each item takes 4 bytes, placed at an
                             // offset from the start of the block.
-                            t_Cmd[17 + (j - T_L_MX_Dum) * 4] = l16[j].Adress[3];
-                            t_Cmd[18 + (j - T_L_MX_Dum) * 4] = l16[j].Adress[2];
-                            t_Cmd[19 + (j - T_L_MX_Dum) * 4] = l16[j].Adress[1];
-                            t_Cmd[20 + (j - T_L_MX_Dum) * 4] = l16[j].Adress[0];
+                            t_Cmd[17 + (j - Index_Start) * 4] = l16[j].Adress[3];
+                            t_Cmd[18 + (j - Index_Start) * 4] = l16[j].Adress[2];
+                            t_Cmd[19 + (j - Index_Start) * 4] = l16[j].Adress[1];
+                            t_Cmd[20 + (j - Index_Start) * 4] = l16[j].Adress[0];
                         }
                         else
                         {
-                            Con32count = j - Bit16_Cnt;
-                            t_Cmd[17 + (j - T_L_MX_Dum) * 4] = l32[Con32count].Adress[3];
-                            t_Cmd[18 + (j - T_L_MX_Dum) * 4] = l32[Con32count].Adress[2];
-                            t_Cmd[19 + (j - T_L_MX_Dum) * 4] = l32[Con32count].Adress[1];
-                            t_Cmd[20 + (j - T_L_MX_Dum) * 4] = l32[Con32count].Adress[0];
+                            Index_32 = j - Bit16_Cnt;
+                            t_Cmd[17 + (j - Index_Start) * 4] = l32[Index_32].Adress[3];
+                            t_Cmd[18 + (j - Index_Start) * 4] = l32[Index_32].Adress[2];
+                            t_Cmd[19 + (j - Index_Start) * 4] = l32[Index_32].Adress[1];
+                            t_Cmd[20 + (j - Index_Start) * 4] = l32[Index_32].Adress[0];
                         }
                     }
 
@@ -466,9 +466,9 @@ namespace DeviceConnect
             t_Cmd[6] = Ctrl_TCP.No_Unit;
 
             // 要求データ長
-            int iDummy = 7 + t_Count * 5;
-            t_Cmd[7] = (byte)(iDummy & 0xff);
-            t_Cmd[8] = (byte)(iDummy >> 8);
+            int Byte_Length = 7 + t_Count * 5;
+            t_Cmd[7] = (byte)(Byte_Length & 0xff);
+            t_Cmd[8] = (byte)(Byte_Length >> 8);
 
             // アプリケーションデータ
             t_Cmd[9] = 0x10;

@@ -29,7 +29,7 @@ namespace DeviceConnect
         /// <summary>
         /// シリアルポートを設定して返す
         /// </summary>
-        public static SerialPort Set_SreialPort(string _com, int _parity, int _stopbit, int _databits, int _baudrate, int _handshake)
+        public static SerialPort Set_SerialPort(string _com, int _parity, int _stopbit, int _databits, int _baudrate, int _handshake)
         {
             // The port is returned configured but not opened.
             SerialPort _sp = new SerialPort();
