@@ -571,7 +571,6 @@ namespace DeviceConnect
                     if (MyNetInterface != null)
                     {
                         IPInterfaceProperties ipProperties = MyNetInterface.GetIPProperties();
-                        UnicastIPAddressInformationCollection ipAddr = ipProperties.UnicastAddresses;
                         int Count_InterfaceProperties = ipProperties.UnicastAddresses.Count;
                         for (int i = 0; i < Count_InterfaceProperties; i++)
                         {
@@ -774,14 +773,14 @@ namespace DeviceConnect
                             // Each frame covers up to 190 items, numbered across both lists with
                             // all 16-bit items first. The last frame takes whatever remains of
                             // Count_Items.
-                            Index_Array = i * 190;
+                            Index_Array = i * Protocol.MaxItem_Keyence_TCP;
                             if (i == Count_Data - 1)
                             {
                                 Limit = Count_Items - Index_Array;
                             }
                             else
                             {
-                                Limit = 190;
+                                Limit = Protocol.MaxItem_Keyence_TCP;
                             }
                             for (int j = 0; j < Limit; j++)
                             {
@@ -1009,11 +1008,8 @@ namespace DeviceConnect
                     // so a bind error returns 2.
                     if (MyNetInterface != null && EP_Local != null)
                     {
-                        IPInterfaceProperties ipProperties = MyNetInterface.GetIPProperties();
-                        UnicastIPAddressInformationCollection ipAddr = ipProperties.UnicastAddresses;
                         // ローカルの IPと port を指定
                         Socket_Write.Bind(EP_Local);
-                        ipProperties = null;
                     }
                 }
                 // Socketのサーバー側へのバインド
@@ -1059,10 +1055,7 @@ namespace DeviceConnect
         {
             // BitConverter.GetBytes uses the machine's byte order, little-endian on x86, so ushort
             // 0x1234 is sent as 0x34, 0x12.
-            Byte[] Array = BitConverter.GetBytes(_value);
-            int temp = Send_Write(_item, Array);
-            Array = null;
-            return temp;
+            return Send_Write(_item, BitConverter.GetBytes(_value));
         }
         public int Send_Write(string _type, string _number, ushort _value)
         {
@@ -1071,37 +1064,25 @@ namespace DeviceConnect
         // PLC へ「ワード」値で書き込み short
         public int Send_Write(ItemData _item, short _value)
         {
-            Byte[] Array = BitConverter.GetBytes(_value);
-            int temp = Send_Write(_item, Array);
-            Array = null;
-            return temp;
+            return Send_Write(_item, BitConverter.GetBytes(_value));
         }
         // PLC へ「ワード」値で書き込み UInt32
         public int Send_Write(ItemData _item, UInt32 _value)
         {
             // Four bytes, low byte first: 0x12345678 is sent as 0x78, 0x56, 0x34, 0x12.
-            Byte[] Array = BitConverter.GetBytes(_value);
-            int temp = Send_Write(_item, Array);
-            Array = null;
-            return temp;
+            return Send_Write(_item, BitConverter.GetBytes(_value));
         }
         // PLC へ「ワード」値で書き込み int32
         public int Send_Write(ItemData _item, int _value)
         {
-            Byte[] Array = BitConverter.GetBytes(_value);
-            int temp = Send_Write(_item, Array);
-            Array = null;
-            return temp;
+            return Send_Write(_item, BitConverter.GetBytes(_value));
         }
         // PLC へ「ワード」値で書き込み float
         public int Send_Write(ItemData _item, float _value)
         {
             // Sends the IEEE 754 single-precision bytes, low byte first: 1.0f becomes 0x00, 0x00,
             // 0x80, 0x3F.
-            Byte[] Array = BitConverter.GetBytes(_value);
-            int temp = Send_Write(_item, Array);
-            Array = null;
-            return temp;
+            return Send_Write(_item, BitConverter.GetBytes(_value));
         }
         #endregion
 

@@ -1113,8 +1113,7 @@ namespace DeviceConnect
         /// </summary>
         private void Btn_GL_Click(object sender, EventArgs e)
         {
-            var HMIOpenGL = new Form_GL();
-            HMIOpenGL.Show();
+            new Form_GL().Show();
         }
     }        
 }

@@ -101,7 +101,6 @@ namespace DeviceConnect
             // shows as "3.14".
             get
             {
-                double _Value = (double)Value;
                 switch (this.Type_Value)
                 {
                     case 100:
@@ -113,7 +112,7 @@ namespace DeviceConnect
                         }
                         return System.Text.Encoding.GetEncoding("shift-jis").GetString(this.Value_Byte);
                     default:
-                        return _Value.ToString(this.FloatCount);
+                        return Value.ToString(this.FloatCount);
                 }
                 
             }
@@ -402,7 +401,7 @@ namespace DeviceConnect
                         this.Value_Byte[2] = _Data[_Index + 2];
                         this.Value_Byte[3] = _Data[_Index + 3];
                         // The unsigned 32-bit reading is converted to float before scaling.
-                        _value = (float)BitConverter.ToUInt32(this.Value_Byte, 0);
+                        _value = BitConverter.ToUInt32(this.Value_Byte, 0);
                         break;
                     case 0x04://long（32Bit・符号有り）
                         if (this.Value_Byte == null)

@@ -153,26 +153,25 @@ namespace DeviceConnect
         /// <returns></returns>
         private static byte[][] Make_Command_000(Device _device)
         {
-            Device Ctrl_TCP = _device;
 
-            int All_Cnt = Ctrl_TCP.Count_Items;
-            int Bit16_Cnt = Ctrl_TCP.Count_16Bit;
-            int Bit32_Cnt = Ctrl_TCP.Count_32Bit;
+            int All_Cnt = _device.Count_Items;
+            int Bit16_Cnt = _device.Count_16Bit;
+            int Bit32_Cnt = _device.Count_32Bit;
 
             // l16 must hold at least Bit16_Cnt entries, and l32 must hold All_Cnt minus Bit16_Cnt
             // entries, or the copy loop throws.
-            System.Collections.Generic.List<ItemData> l16 = Ctrl_TCP.List_Item_16bit;
-            System.Collections.Generic.List<ItemData> l32 = Ctrl_TCP.List_Item_32bit;
+            System.Collections.Generic.List<ItemData> l16 = _device.List_Item_16bit;
+            System.Collections.Generic.List<ItemData> l32 = _device.List_Item_32bit;
 
             // 全コマンドの格納先
             byte[][] t_All_Cmd = null;
 
             // The item order is all 16-bit items first, then all 32-bit items. Index j runs over
             // that combined sequence, and a frame can hold both kinds.
-            if (Ctrl_TCP.Count_Items != 0)
+            if (_device.Count_Items != 0)
             {
                 // 指定数から制御コード数を決定
-                t_All_Cmd = new byte[((int)((All_Cnt - 1) / MaxItem_Keyence_TCP)) + 1][];
+                t_All_Cmd = new byte[(All_Cnt - 1) / MaxItem_Keyence_TCP + 1][];
                 // 制御コマンド数の作成
                 for (int i = 0; i < t_All_Cmd.Length; i++)
                 {
@@ -211,19 +210,19 @@ namespace DeviceConnect
                     t_Cmd[1] = 0x00;
 
                     // ネットワークNo.
-                    t_Cmd[2] = Ctrl_TCP.No_NetWork;
+                    t_Cmd[2] = _device.No_NetWork;
 
                     // 局番
-                    t_Cmd[3] = Ctrl_TCP.No_PC;
+                    t_Cmd[3] = _device.No_PC;
 
                     // I/O番号
-                    t_Cmd[4] = (byte)(Ctrl_TCP.No_IO & 0xff);
+                    t_Cmd[4] = (byte)(_device.No_IO & 0xff);
                     // The I/O number is written little-endian. Only its low 16 bits reach the
                     // frame.
-                    t_Cmd[5] = (byte)(Ctrl_TCP.No_IO >> 8);
+                    t_Cmd[5] = (byte)(_device.No_IO >> 8);
 
                     // ユニットNo.
-                    t_Cmd[6] = Ctrl_TCP.No_Unit;
+                    t_Cmd[6] = _device.No_Unit;
 
                     // 要求データ長
                     t_Count = t_Cmd.Length - 9;
@@ -306,7 +305,6 @@ namespace DeviceConnect
             }
             l16 = null;
             l32 = null;
-            Ctrl_TCP = null;
 
             return t_All_Cmd;
         }
@@ -427,14 +425,11 @@ namespace DeviceConnect
             System.Collections.Generic.List<bool> _list_Value, 
             Device _device)
         {
-            Device Ctrl_TCP = _device;
-            System.Collections.Generic.List<ItemData> l = _list;
-            System.Collections.Generic.List<bool> l_Value = _list_Value;
 
             // At most MaxCount_Item_Send_Bit_TCP items are allowed, and a larger list returns
             // null. _list_Value must have at least as many entries as _list, or indexing it
             // throws.
-            int t_Count = l.Count;
+            int t_Count = _list.Count;
             // 指定されたアドレス数が大き過ぎる場合失敗を返します。
             if (t_Count > MaxCount_Item_Send_Bit_TCP)
             {
@@ -453,17 +448,17 @@ namespace DeviceConnect
             t_Cmd[1] = 0x00;
 
             // ネットワークNo.
-            t_Cmd[2] = Ctrl_TCP.No_NetWork;
+            t_Cmd[2] = _device.No_NetWork;
 
             // 局番
-            t_Cmd[3] = Ctrl_TCP.No_PC;
+            t_Cmd[3] = _device.No_PC;
 
             // I/O番号
-            t_Cmd[4] = (byte)(Ctrl_TCP.No_IO & 0xff);
-            t_Cmd[5] = (byte)(Ctrl_TCP.No_IO >> 8);
+            t_Cmd[4] = (byte)(_device.No_IO & 0xff);
+            t_Cmd[5] = (byte)(_device.No_IO >> 8);
 
             // ユニットNo.
-            t_Cmd[6] = Ctrl_TCP.No_Unit;
+            t_Cmd[6] = _device.No_Unit;
 
             // 要求データ長
             int Byte_Length = 7 + t_Count * 5;
@@ -483,11 +478,11 @@ namespace DeviceConnect
             // 制御コードI/O
             for (int i = 0; i < t_Count; i++)
             {
-                t_Cmd[16 + i * 5] = l[i].Adress[3];
-                t_Cmd[17 + i * 5] = l[i].Adress[2];
-                t_Cmd[18 + i * 5] = l[i].Adress[1];
-                t_Cmd[19 + i * 5] = l[i].Adress[0];
-                if (l_Value[i])
+                t_Cmd[16 + i * 5] = _list[i].Adress[3];
+                t_Cmd[17 + i * 5] = _list[i].Adress[2];
+                t_Cmd[18 + i * 5] = _list[i].Adress[1];
+                t_Cmd[19 + i * 5] = _list[i].Adress[0];
+                if (_list_Value[i])
                 {
                     t_Cmd[20 + i * 5] = 0x01;
                 }
@@ -496,8 +491,6 @@ namespace DeviceConnect
                     t_Cmd[20 + i * 5] = 0x00;
                 }
             }
-            l = null;
-            l_Value = null;
 
             return t_Cmd;
         }
@@ -553,7 +546,6 @@ namespace DeviceConnect
         /// <returns></returns>
         public static byte[] Make_Command_Send_Bit(ItemData _item, bool _value, Device _device)
         {
-            Device Ctrl_TCP = _device;
 
             // This is a fixed 21-byte frame for one bit. The data length 0x0C = 12 is 21 minus the
             // 9-byte header.
@@ -566,17 +558,17 @@ namespace DeviceConnect
             t_Cmd[1] = 0x00;
 
             // ネットワークNo.
-            t_Cmd[2] = Ctrl_TCP.No_NetWork;
+            t_Cmd[2] = _device.No_NetWork;
 
             // 局番
-            t_Cmd[3] = Ctrl_TCP.No_PC;
+            t_Cmd[3] = _device.No_PC;
 
             // I/O番号
-            t_Cmd[4] = (byte)(Ctrl_TCP.No_IO & 0xff);
-            t_Cmd[5] = (byte)(Ctrl_TCP.No_IO >> 8);
+            t_Cmd[4] = (byte)(_device.No_IO & 0xff);
+            t_Cmd[5] = (byte)(_device.No_IO >> 8);
 
             // ユニットNo.
-            t_Cmd[6] = Ctrl_TCP.No_Unit;
+            t_Cmd[6] = _device.No_Unit;
 
             // 要求データ長
             t_Cmd[7] = 0x0c;
@@ -631,7 +623,6 @@ namespace DeviceConnect
             // is a zero pad before the address, which is why the address sits one byte later than
             // in the bit frame.
             byte[] t_Cmd = new byte[23];
-            Device Ctrl_TCP = _device;
             
             // フレームタイプ
             t_Cmd[0] = 0x50;
@@ -640,17 +631,17 @@ namespace DeviceConnect
             t_Cmd[1] = 0x00;
 
             // ネットワークNo.
-            t_Cmd[2] = Ctrl_TCP.No_NetWork;
+            t_Cmd[2] = _device.No_NetWork;
 
             // 局番
-            t_Cmd[3] = Ctrl_TCP.No_PC;
+            t_Cmd[3] = _device.No_PC;
 
             // I/O番号
-            t_Cmd[4] = (byte)(Ctrl_TCP.No_IO & 0xff);
-            t_Cmd[5] = (byte)(Ctrl_TCP.No_IO >> 8);
+            t_Cmd[4] = (byte)(_device.No_IO & 0xff);
+            t_Cmd[5] = (byte)(_device.No_IO >> 8);
 
             // ユニットNo.
-            t_Cmd[6] = Ctrl_TCP.No_Unit;
+            t_Cmd[6] = _device.No_Unit;
 
             // 要求データ長
             t_Cmd[7] = 0x0e;
@@ -684,7 +675,6 @@ namespace DeviceConnect
             t_Cmd[21] = _value[0];
             t_Cmd[22] = _value[1];
 
-            Ctrl_TCP = null;
 
             return t_Cmd;
         }
@@ -702,7 +692,6 @@ namespace DeviceConnect
             // BitConverter produces bytes in machine order, which is low byte first on the usual
             // little-endian platforms. So the value goes out little-endian.
             byte[] value = BitConverter.GetBytes(_value);
-            Device Ctrl_TCP = _device;
             
             // フレームタイプ
             t_Cmd[0] = 0x50;
@@ -711,17 +700,17 @@ namespace DeviceConnect
             t_Cmd[1] = 0x00;
 
             // ネットワークNo.
-            t_Cmd[2] = Ctrl_TCP.No_NetWork;
+            t_Cmd[2] = _device.No_NetWork;
 
             // 局番
-            t_Cmd[3] = Ctrl_TCP.No_PC;
+            t_Cmd[3] = _device.No_PC;
 
             // I/O番号
-            t_Cmd[4] = (byte)(Ctrl_TCP.No_IO & 0xff);
-            t_Cmd[5] = (byte)(Ctrl_TCP.No_IO >> 8);
+            t_Cmd[4] = (byte)(_device.No_IO & 0xff);
+            t_Cmd[5] = (byte)(_device.No_IO >> 8);
 
             // ユニットNo.
-            t_Cmd[6] = Ctrl_TCP.No_Unit;
+            t_Cmd[6] = _device.No_Unit;
 
             // 要求データ長
             t_Cmd[7] = 0x0e;
@@ -755,7 +744,6 @@ namespace DeviceConnect
             t_Cmd[21] = value[0];
             t_Cmd[22] = value[1];
 
-            Ctrl_TCP = null;
             value = null;
             
             return t_Cmd;
@@ -772,7 +760,6 @@ namespace DeviceConnect
         {
             byte[] t_Cmd = new byte[23];
             byte[] value = BitConverter.GetBytes(_value);
-            Device Ctrl_TCP = _device;
             
             // フレームタイプ
             t_Cmd[0] = 0x50;
@@ -781,17 +768,17 @@ namespace DeviceConnect
             t_Cmd[1] = 0x00;
 
             // ネットワークNo.
-            t_Cmd[2] = Ctrl_TCP.No_NetWork;
+            t_Cmd[2] = _device.No_NetWork;
 
             // 局番
-            t_Cmd[3] = Ctrl_TCP.No_PC;
+            t_Cmd[3] = _device.No_PC;
 
             // I/O番号
-            t_Cmd[4] = (byte)(Ctrl_TCP.No_IO & 0xff);
-            t_Cmd[5] = (byte)(Ctrl_TCP.No_IO >> 8);
+            t_Cmd[4] = (byte)(_device.No_IO & 0xff);
+            t_Cmd[5] = (byte)(_device.No_IO >> 8);
 
             // ユニットNo.
-            t_Cmd[6] = Ctrl_TCP.No_Unit;
+            t_Cmd[6] = _device.No_Unit;
 
             // 要求データ長
             t_Cmd[7] = 0x0e;
@@ -825,7 +812,6 @@ namespace DeviceConnect
             t_Cmd[21] = value[0];
             t_Cmd[22] = value[1];
 
-            Ctrl_TCP = null;
             value = null;
             
             return t_Cmd;
@@ -843,7 +829,6 @@ namespace DeviceConnect
             // This is a fixed 25-byte frame for one 32-bit value. 0x10 = 16 is 25 minus 9. Bytes
             // 15 and 16 hold 0x00 0x01, where the 16-bit frames have 0x01 0x00.
             byte[] t_Cmd = new byte[25];
-            Device Ctrl_TCP = _device;
             
             // フレームタイプ
             t_Cmd[0] = 0x50;
@@ -852,17 +837,17 @@ namespace DeviceConnect
             t_Cmd[1] = 0x00;
 
             // ネットワークNo.
-            t_Cmd[2] = Ctrl_TCP.No_NetWork;
+            t_Cmd[2] = _device.No_NetWork;
 
             // 局番
-            t_Cmd[3] = Ctrl_TCP.No_PC;
+            t_Cmd[3] = _device.No_PC;
 
             // I/O番号
-            t_Cmd[4] = (byte)(Ctrl_TCP.No_IO & 0xff);
-            t_Cmd[5] = (byte)(Ctrl_TCP.No_IO >> 8);
+            t_Cmd[4] = (byte)(_device.No_IO & 0xff);
+            t_Cmd[5] = (byte)(_device.No_IO >> 8);
 
             // ユニットNo.
-            t_Cmd[6] = Ctrl_TCP.No_Unit;
+            t_Cmd[6] = _device.No_Unit;
 
             // 要求データ長
             t_Cmd[7] = 0x10;
@@ -898,7 +883,6 @@ namespace DeviceConnect
             t_Cmd[23] = _value[2];
             t_Cmd[24] = _value[3];
 
-            Ctrl_TCP = null;
 
             return t_Cmd;
         }
@@ -914,7 +898,6 @@ namespace DeviceConnect
         {
             byte[] t_Cmd = new byte[25];
             byte[] value = BitConverter.GetBytes(_value);
-            Device Ctrl_TCP = _device;
             
             // フレームタイプ
             t_Cmd[0] = 0x50;
@@ -923,17 +906,17 @@ namespace DeviceConnect
             t_Cmd[1] = 0x00;
 
             // ネットワークNo.
-            t_Cmd[2] = Ctrl_TCP.No_NetWork;
+            t_Cmd[2] = _device.No_NetWork;
 
             // 局番
-            t_Cmd[3] = Ctrl_TCP.No_PC;
+            t_Cmd[3] = _device.No_PC;
 
             // I/O番号
-            t_Cmd[4] = (byte)(Ctrl_TCP.No_IO & 0xff);
-            t_Cmd[5] = (byte)(Ctrl_TCP.No_IO >> 8);
+            t_Cmd[4] = (byte)(_device.No_IO & 0xff);
+            t_Cmd[5] = (byte)(_device.No_IO >> 8);
 
             // ユニットNo.
-            t_Cmd[6] = Ctrl_TCP.No_Unit;
+            t_Cmd[6] = _device.No_Unit;
 
             // 要求データ長
             t_Cmd[7] = 0x10;
@@ -969,7 +952,6 @@ namespace DeviceConnect
             t_Cmd[23] = value[2];
             t_Cmd[24] = value[3];
 
-            Ctrl_TCP = null;
             value = null;
             
             return t_Cmd;
@@ -986,7 +968,6 @@ namespace DeviceConnect
         {
             byte[] t_Cmd = new byte[25];
             byte[] value = BitConverter.GetBytes(_value);
-            Device Ctrl_TCP = _device;
             
             // フレームタイプ
             t_Cmd[0] = 0x50;
@@ -995,17 +976,17 @@ namespace DeviceConnect
             t_Cmd[1] = 0x00;
 
             // ネットワークNo.
-            t_Cmd[2] = Ctrl_TCP.No_NetWork;
+            t_Cmd[2] = _device.No_NetWork;
 
             // 局番
-            t_Cmd[3] = Ctrl_TCP.No_PC;
+            t_Cmd[3] = _device.No_PC;
 
             // I/O番号
-            t_Cmd[4] = (byte)(Ctrl_TCP.No_IO & 0xff);
-            t_Cmd[5] = (byte)(Ctrl_TCP.No_IO >> 8);
+            t_Cmd[4] = (byte)(_device.No_IO & 0xff);
+            t_Cmd[5] = (byte)(_device.No_IO >> 8);
 
             // ユニットNo.
-            t_Cmd[6] = Ctrl_TCP.No_Unit;
+            t_Cmd[6] = _device.No_Unit;
 
             // 要求データ長
             t_Cmd[7] = 0x10;
@@ -1041,7 +1022,6 @@ namespace DeviceConnect
             t_Cmd[23] = value[2];
             t_Cmd[24] = value[3];
 
-            Ctrl_TCP = null;
             value = null;
             
             return t_Cmd;
@@ -1060,7 +1040,6 @@ namespace DeviceConnect
             // The float is sent as its IEEE single-precision bit pattern, in BitConverter byte
             // order.
             byte[] value = BitConverter.GetBytes(_value);
-            Device Ctrl_TCP = _device;
             
             // フレームタイプ
             t_Cmd[0] = 0x50;
@@ -1069,17 +1048,17 @@ namespace DeviceConnect
             t_Cmd[1] = 0x00;
 
             // ネットワークNo.
-            t_Cmd[2] = Ctrl_TCP.No_NetWork;
+            t_Cmd[2] = _device.No_NetWork;
 
             // 局番
-            t_Cmd[3] = Ctrl_TCP.No_PC;
+            t_Cmd[3] = _device.No_PC;
 
             // I/O番号
-            t_Cmd[4] = (byte)(Ctrl_TCP.No_IO & 0xff);
-            t_Cmd[5] = (byte)(Ctrl_TCP.No_IO >> 8);
+            t_Cmd[4] = (byte)(_device.No_IO & 0xff);
+            t_Cmd[5] = (byte)(_device.No_IO >> 8);
 
             // ユニットNo.
-            t_Cmd[6] = Ctrl_TCP.No_Unit;
+            t_Cmd[6] = _device.No_Unit;
 
             // 要求データ長
             t_Cmd[7] = 0x10;
@@ -1115,7 +1094,6 @@ namespace DeviceConnect
             t_Cmd[23] = value[2];
             t_Cmd[24] = value[3];
 
-            Ctrl_TCP = null;
             value = null;
             
             return t_Cmd;

@@ -108,18 +108,17 @@ namespace DeviceConnect
             // Assumes Count_Items equals Count_16Bit plus Count_32Bit and that the two lists hold
             // at least that many items, since positions past the 16-bit count index the 32-bit
             // list.
-            Device _D = _device;
-            int _Count_Items = _D.Count_Items;
-            int _Count_16Bit = _D.Count_16Bit;
-            int _Count_32Bit = _D.Count_32Bit;
-            List<ItemData> _List_16Bit = _D.List_Item_16bit;
-            List<ItemData> _List_32Bit = _D.List_Item_32bit;
+            int _Count_Items = _device.Count_Items;
+            int _Count_16Bit = _device.Count_16Bit;
+            int _Count_32Bit = _device.Count_32Bit;
+            List<ItemData> _List_16Bit = _device.List_Item_16bit;
+            List<ItemData> _List_32Bit = _device.List_Item_32bit;
 
             byte[][] _command = null;
 
             // A device with no items returns null rather than an empty array. Otherwise the frame
             // count is (Count_Items - 1) / 190 + 1, e.g. 400 items give 3.
-            if (_D.Count_Items != 0)
+            if (_device.Count_Items != 0)
             {
                 //それぞれのコマンドを配列に代入 1コマンドあたりの最大アドレス数を超える場合は分割して代入
                 _command = new byte[(_Count_Items - 1) / MaxItem_Keyence_TCP + 1][];
@@ -155,12 +154,12 @@ namespace DeviceConnect
                     // that example is 17 + 20 * 4 = 97 bytes.
                     _bytes[0] = 0x50;
                     _bytes[1] = 0x00;
-                    _bytes[2] = _D.No_NetWork;
-                    _bytes[3] = _D.No_PC;
+                    _bytes[2] = _device.No_NetWork;
+                    _bytes[3] = _device.No_PC;
                     // No_IO is written low byte first, across bytes 4 and 5.
-                    _bytes[4] = (byte)(_D.No_IO & 0xff);
-                    _bytes[5] = (byte)(_D.No_IO >> 8);
-                    _bytes[6] = _D.No_Unit;
+                    _bytes[4] = (byte)(_device.No_IO & 0xff);
+                    _bytes[5] = (byte)(_device.No_IO >> 8);
+                    _bytes[6] = _device.No_Unit;
                     // The length field counts everything after byte 8, i.e. the total minus 9; for
                     // the 97-byte frame it is 88, written low byte first in bytes 7 and 8.
                     _byteLength = _bytes.Length - 9;
@@ -229,7 +228,6 @@ namespace DeviceConnect
             }
             _List_16Bit = null;
             _List_32Bit = null;
-            _D = null;
             return _command;
         }
         /// <summary>
@@ -326,12 +324,9 @@ namespace DeviceConnect
             byte[] _item_bytes;
 
             //サブヘッダ5+IOユニット2+マルチドロップ局番1+応答監視タイマ2+データタリ数2(電文長)+監視タイマ2+コマンド2+サブコマンド2+データ数2
-            Device _D = _device;
-            List<ItemData> _list_item = _list;
-            List<bool> _list_item_bool = _list_Value;
             // More than 188 points returns null before anything is allocated; an empty list still
             // builds a 16-byte frame with a count of 0.
-            int _Item_Length = _list_item.Count;
+            int _Item_Length = _list.Count;
             if (_Item_Length > MaxCount_Item_Send_Bit_TCP)
             {
                 return null;
@@ -341,11 +336,11 @@ namespace DeviceConnect
             _item_bytes = new byte[16 + (_Item_Length * 5)];
             _item_bytes[0] = 0x50;
             _item_bytes[1] = 0x00;
-            _item_bytes[2] = _D.No_NetWork;
-            _item_bytes[3] = _D.No_PC;
-            _item_bytes[4] = (byte)(_D.No_IO & 0xff);
-            _item_bytes[5] = (byte)(_D.No_IO >> 8);
-            _item_bytes[6] = _D.No_Unit;
+            _item_bytes[2] = _device.No_NetWork;
+            _item_bytes[3] = _device.No_PC;
+            _item_bytes[4] = (byte)(_device.No_IO & 0xff);
+            _item_bytes[5] = (byte)(_device.No_IO >> 8);
+            _item_bytes[6] = _device.No_Unit;
 
             // Bytes after byte 8, 7 + 5n, which is 22 for three points and equals the total minus
             // 9.
@@ -364,11 +359,11 @@ namespace DeviceConnect
             // _list; true writes 0x01 and false 0x00.
             for (int i = 0; i < _Item_Length; i++)
             {
-                _item_bytes[16 + i * 5] = _list_item[i].Adress[3];
-                _item_bytes[17 + i * 5] = _list_item[i].Adress[2];
-                _item_bytes[18 + i * 5] = _list_item[i].Adress[1];
-                _item_bytes[19 + i * 5] = _list_item[i].Adress[0];
-                if (_list_item_bool[i] == true)
+                _item_bytes[16 + i * 5] = _list[i].Adress[3];
+                _item_bytes[17 + i * 5] = _list[i].Adress[2];
+                _item_bytes[18 + i * 5] = _list[i].Adress[1];
+                _item_bytes[19 + i * 5] = _list[i].Adress[0];
+                if (_list_Value[i] == true)
                 {
                     _item_bytes[20 + i * 5] = 0x01;
                 }
@@ -378,8 +373,6 @@ namespace DeviceConnect
                 }
             }
 
-            _list_item = null;
-            _list_item_bool = null;
             return _item_bytes;
         }
         /// <summary>
@@ -425,17 +418,16 @@ namespace DeviceConnect
         {
             byte[] _item_bytes;
             //サブヘッダ5+IOユニット2+マルチドロップ局番1+応答監視タイマ2+データタリ数2(電文長)+監視タイマ2+コマンド2+サブコマンド2+データ数2
-            Device _D = _device;
             // Same layout as the list form with one point: 16 + 5 = 21 bytes, and a length field
             // of 12, which is 21 - 9.
             _item_bytes = new byte[21];
             _item_bytes[0] = 0x50;
             _item_bytes[1] = 0x00;
-            _item_bytes[2] = _D.No_NetWork;
-            _item_bytes[3] = _D.No_PC;
-            _item_bytes[4] = (byte)(_D.No_IO & 0xff);
-            _item_bytes[5] = (byte)(_D.No_IO >> 8);
-            _item_bytes[6] = _D.No_Unit;
+            _item_bytes[2] = _device.No_NetWork;
+            _item_bytes[3] = _device.No_PC;
+            _item_bytes[4] = (byte)(_device.No_IO & 0xff);
+            _item_bytes[5] = (byte)(_device.No_IO >> 8);
+            _item_bytes[6] = _device.No_Unit;
             _item_bytes[7] = 0x0C; //##=12 | 招待アドレス6+読み込みアドレス4+データ数2
             _item_bytes[8] = 0x00; //##           |
             _item_bytes[9] = 0x10; //命令の処理を監視タイマの設定
@@ -473,14 +465,13 @@ namespace DeviceConnect
             // given; the length field of 14 equals 23 - 9. At least two bytes of _value are read.
             byte[] _item_bytes = new byte[23];
             //サブヘッダ5+IOユニット2+マルチドロップ局番1+応答監視タイマ2+データタリ数2(電文長)+監視タイマ2+コマンド2+サブコマンド2+データ数2
-            Device _D = _device;
             _item_bytes[0] = 0x50;
             _item_bytes[1] = 0x00;
-            _item_bytes[2] = _D.No_NetWork;
-            _item_bytes[3] = _D.No_PC;
-            _item_bytes[4] = (byte)(_D.No_IO & 0xff);
-            _item_bytes[5] = (byte)(_D.No_IO >> 8);
-            _item_bytes[6] = _D.No_Unit;
+            _item_bytes[2] = _device.No_NetWork;
+            _item_bytes[3] = _device.No_PC;
+            _item_bytes[4] = (byte)(_device.No_IO & 0xff);
+            _item_bytes[5] = (byte)(_device.No_IO >> 8);
+            _item_bytes[6] = _device.No_Unit;
             _item_bytes[7] = 0x0E; //##=14 | 招待アドレス6+読み込みアドレス4+データ数4
             _item_bytes[8] = 0x00; //##           |
             _item_bytes[9] = 0x10; //命令の処理を監視タイマの設定
@@ -500,7 +491,6 @@ namespace DeviceConnect
             _item_bytes[21] = _value[0];
             _item_bytes[22] = _value[1];
 
-            _D = null;
 
             return _item_bytes;
         }
@@ -517,14 +507,13 @@ namespace DeviceConnect
             // machines, e.g. 1000 becomes 0xE8 0x03.
             byte[] _value_byte = BitConverter.GetBytes(_value);
             //サブヘッダ5+IOユニット2+マルチドロップ局番1+応答監視タイマ2+データタリ数2(電文長)+監視タイマ2+コマンド2+サブコマンド2+データ数2
-            Device _D = _device;
             _item_bytes[0] = 0x50;
             _item_bytes[1] = 0x00;
-            _item_bytes[2] = _D.No_NetWork;
-            _item_bytes[3] = _D.No_PC;
-            _item_bytes[4] = (byte)(_D.No_IO & 0xff);
-            _item_bytes[5] = (byte)(_D.No_IO >> 8);
-            _item_bytes[6] = _D.No_Unit;
+            _item_bytes[2] = _device.No_NetWork;
+            _item_bytes[3] = _device.No_PC;
+            _item_bytes[4] = (byte)(_device.No_IO & 0xff);
+            _item_bytes[5] = (byte)(_device.No_IO >> 8);
+            _item_bytes[6] = _device.No_Unit;
             _item_bytes[7] = 0x0E; //##=14 | 招待アドレス6+読み込みアドレス4+データ数4
             _item_bytes[8] = 0x00; //##           |
             _item_bytes[9] = 0x10; //命令の処理を監視タイマの設定
@@ -542,7 +531,6 @@ namespace DeviceConnect
             _item_bytes[21] = _value_byte[0];
             _item_bytes[22] = _value_byte[1];
 
-            _D = null;
             _value_byte = null;
 
             return _item_bytes;
@@ -560,14 +548,13 @@ namespace DeviceConnect
             byte[] _value_byte = BitConverter.GetBytes(_value);
 
             //サブヘッダ5+IOユニット2+マルチドロップ局番1+応答監視タイマ2+データタリ数2(電文長)+監視タイマ2+コマンド2+サブコマンド2+データ数2
-            Device _D = _device;
             _item_bytes[0] = 0x50;
             _item_bytes[1] = 0x00;
-            _item_bytes[2] = _D.No_NetWork;
-            _item_bytes[3] = _D.No_PC;
-            _item_bytes[4] = (byte)(_D.No_IO & 0xff);
-            _item_bytes[5] = (byte)(_D.No_IO >> 8);
-            _item_bytes[6] = _D.No_Unit;
+            _item_bytes[2] = _device.No_NetWork;
+            _item_bytes[3] = _device.No_PC;
+            _item_bytes[4] = (byte)(_device.No_IO & 0xff);
+            _item_bytes[5] = (byte)(_device.No_IO >> 8);
+            _item_bytes[6] = _device.No_Unit;
             _item_bytes[7] = 0x0E; //##=14 | 招待アドレス6+読み込みアドレス4+データ数4
             _item_bytes[8] = 0x00; //##           |
             _item_bytes[9] = 0x10; //命令の処理を監視タイマの設定
@@ -585,7 +572,6 @@ namespace DeviceConnect
             _item_bytes[21] = _value_byte[0];
             _item_bytes[22] = _value_byte[1];
 
-            _D = null;
             _value_byte = null;
 
             return _item_bytes;
@@ -602,14 +588,13 @@ namespace DeviceConnect
             byte[] _item_bytes = new byte[25];
 
             //サブヘッダ5+IOユニット2+マルチドロップ局番1+応答監視タイマ2+データタリ数2(電文長)+監視タイマ2+コマンド2+サブコマンド2+データ数4
-            Device _D = _device;
             _item_bytes[0] = 0x50;
             _item_bytes[1] = 0x00;
-            _item_bytes[2] = _D.No_NetWork;
-            _item_bytes[3] = _D.No_PC;
-            _item_bytes[4] = (byte)(_D.No_IO & 0xff);
-            _item_bytes[5] = (byte)(_D.No_IO >> 8);
-            _item_bytes[6] = _D.No_Unit;
+            _item_bytes[2] = _device.No_NetWork;
+            _item_bytes[3] = _device.No_PC;
+            _item_bytes[4] = (byte)(_device.No_IO & 0xff);
+            _item_bytes[5] = (byte)(_device.No_IO >> 8);
+            _item_bytes[6] = _device.No_Unit;
             _item_bytes[7] = 0x10; //##=16 | 招待アドレス6+読み込みアドレス4+データ数6
             _item_bytes[8] = 0x00; //##           |
             _item_bytes[9] = 0x10; //命令の処理を監視タイマの設定
@@ -629,7 +614,6 @@ namespace DeviceConnect
             _item_bytes[23] = _value[2];
             _item_bytes[24] = _value[3];
 
-            _D = null;
 
             return _item_bytes;
         }
@@ -646,14 +630,13 @@ namespace DeviceConnect
             byte[] _value_byte = BitConverter.GetBytes(_value);
 
             //サブヘッダ5+IOユニット2+マルチドロップ局番1+応答監視タイマ2+データタリ数2(電文長)+監視タイマ2+コマンド2+サブコマンド2+データ数4
-            Device _D = _device;
             _item_bytes[0] = 0x50;
             _item_bytes[1] = 0x00;
-            _item_bytes[2] = _D.No_NetWork;
-            _item_bytes[3] = _D.No_PC;
-            _item_bytes[4] = (byte)(_D.No_IO & 0xff);
-            _item_bytes[5] = (byte)(_D.No_IO >> 8);
-            _item_bytes[6] = _D.No_Unit;
+            _item_bytes[2] = _device.No_NetWork;
+            _item_bytes[3] = _device.No_PC;
+            _item_bytes[4] = (byte)(_device.No_IO & 0xff);
+            _item_bytes[5] = (byte)(_device.No_IO >> 8);
+            _item_bytes[6] = _device.No_Unit;
             _item_bytes[7] = 0x10; //##=16 | 招待アドレス6+読み込みアドレス4+データ数6
             _item_bytes[8] = 0x00; //##           |
             _item_bytes[9] = 0x10; //命令の処理を監視タイマの設定
@@ -673,7 +656,6 @@ namespace DeviceConnect
             _item_bytes[23] = _value_byte[2];
             _item_bytes[24] = _value_byte[3];
 
-            _D = null;
             _value_byte = null;
 
             return _item_bytes;
@@ -690,14 +672,13 @@ namespace DeviceConnect
             byte[] _value_byte = BitConverter.GetBytes(_value);
 
             //サブヘッダ5+IOユニット2+マルチドロップ局番1+応答監視タイマ2+データタリ数2(電文長)+監視タイマ2+コマンド2+サブコマンド2+データ数4
-            Device _D = _device;
             _item_bytes[0] = 0x50;
             _item_bytes[1] = 0x00;
-            _item_bytes[2] = _D.No_NetWork;
-            _item_bytes[3] = _D.No_PC;
-            _item_bytes[4] = (byte)(_D.No_IO & 0xff);
-            _item_bytes[5] = (byte)(_D.No_IO >> 8);
-            _item_bytes[6] = _D.No_Unit;
+            _item_bytes[2] = _device.No_NetWork;
+            _item_bytes[3] = _device.No_PC;
+            _item_bytes[4] = (byte)(_device.No_IO & 0xff);
+            _item_bytes[5] = (byte)(_device.No_IO >> 8);
+            _item_bytes[6] = _device.No_Unit;
             _item_bytes[7] = 0x10; //##=16 | 招待アドレス6+読み込みアドレス4+データ数6
             _item_bytes[8] = 0x00; //##           |
             _item_bytes[9] = 0x10; //命令の処理を監視タイマの設定
@@ -717,7 +698,6 @@ namespace DeviceConnect
             _item_bytes[23] = _value_byte[2];
             _item_bytes[24] = _value_byte[3];
 
-            _D = null;
             _value_byte = null;
 
             return _item_bytes;
@@ -736,14 +716,13 @@ namespace DeviceConnect
             byte[] _value_byte = BitConverter.GetBytes(_value);
 
             //サブヘッダ5+IOユニット2+マルチドロップ局番1+応答監視タイマ2+データタリ数2(電文長)+監視タイマ2+コマンド2+サブコマンド2+データ数4
-            Device _D = _device;
             _item_bytes[0] = 0x50;
             _item_bytes[1] = 0x00;
-            _item_bytes[2] = _D.No_NetWork;
-            _item_bytes[3] = _D.No_PC;
-            _item_bytes[4] = (byte)(_D.No_IO & 0xff);
-            _item_bytes[5] = (byte)(_D.No_IO >> 8);
-            _item_bytes[6] = _D.No_Unit;
+            _item_bytes[2] = _device.No_NetWork;
+            _item_bytes[3] = _device.No_PC;
+            _item_bytes[4] = (byte)(_device.No_IO & 0xff);
+            _item_bytes[5] = (byte)(_device.No_IO >> 8);
+            _item_bytes[6] = _device.No_Unit;
             _item_bytes[7] = 0x10; //##=16 | 招待アドレス6+読み込みアドレス4+データ数6
             _item_bytes[8] = 0x00; //##           |
             _item_bytes[9] = 0x10; //命令の処理を監視タイマの設定
@@ -763,7 +742,6 @@ namespace DeviceConnect
             _item_bytes[23] = _value_byte[2];
             _item_bytes[24] = _value_byte[3];
 
-            _D = null;
             _value_byte = null;
             return _item_bytes;
         }
