@@ -322,92 +322,92 @@ namespace DeviceConnect
             // Three 30-byte frames share the same 16-byte zero-padded ASCII header. They differ
             // only in bytes 19 and 27, which carry 1, 2 and 3 in turn.
             byte[][] t_All_Cmd = new byte[3][];
-            byte[] Command = new byte[16];
+            byte[] Header = new byte[16];
 
-            Command[0] = (byte)'G';
-            Command[1] = (byte)'R';
-            Command[2] = (byte)'A';
-            Command[3] = (byte)'P';
-            Command[4] = (byte)'H';
-            Command[5] = (byte)'T';
-            Command[6] = (byte)'E';
-            Command[7] = (byte)'C';
-            Command[8] = (byte)'-';
-            Command[9] = (byte)'R';
-            Command[10] = (byte)'D';
-            Command[11] = 0x00;
-            Command[12] = 0x00;
-            Command[13] = 0x00;
-            Command[14] = 0x00;
-            Command[15] = 0x00;
+            Header[0] = (byte)'G';
+            Header[1] = (byte)'R';
+            Header[2] = (byte)'A';
+            Header[3] = (byte)'P';
+            Header[4] = (byte)'H';
+            Header[5] = (byte)'T';
+            Header[6] = (byte)'E';
+            Header[7] = (byte)'C';
+            Header[8] = (byte)'-';
+            Header[9] = (byte)'R';
+            Header[10] = (byte)'D';
+            Header[11] = 0x00;
+            Header[12] = 0x00;
+            Header[13] = 0x00;
+            Header[14] = 0x00;
+            Header[15] = 0x00;
 
-            byte[] Cmd_ALL = new byte[30];
+            byte[] Cmd_Frame = new byte[30];
             // CopyTo fills bytes 0 to 15 of each frame. Byte 29 is never set and stays 0.
-            Command.CopyTo(Cmd_ALL, 0);
+            Header.CopyTo(Cmd_Frame, 0);
 
-            Cmd_ALL[16] = 0x00;
-            Cmd_ALL[17] = 0x00;
-            Cmd_ALL[18] = 0x00;
-            Cmd_ALL[19] = 0x01;
+            Cmd_Frame[16] = 0x00;
+            Cmd_Frame[17] = 0x00;
+            Cmd_Frame[18] = 0x00;
+            Cmd_Frame[19] = 0x01;
 
-            Cmd_ALL[20] = 0x00;
-            Cmd_ALL[21] = 0x00;
-            Cmd_ALL[22] = 0x00;
-            Cmd_ALL[23] = 0x00;
-            Cmd_ALL[24] = 0x00;
-            Cmd_ALL[25] = 0x00;
-            Cmd_ALL[26] = 0x00;
-            Cmd_ALL[27] = 0x01;
-            Cmd_ALL[28] = 0x00;
+            Cmd_Frame[20] = 0x00;
+            Cmd_Frame[21] = 0x00;
+            Cmd_Frame[22] = 0x00;
+            Cmd_Frame[23] = 0x00;
+            Cmd_Frame[24] = 0x00;
+            Cmd_Frame[25] = 0x00;
+            Cmd_Frame[26] = 0x00;
+            Cmd_Frame[27] = 0x01;
+            Cmd_Frame[28] = 0x00;
 
-            t_All_Cmd[0] = Cmd_ALL;
+            t_All_Cmd[0] = Cmd_Frame;
 
-            Cmd_ALL = null;
+            Cmd_Frame = null;
 
-            Cmd_ALL = new byte[30];
-            Command.CopyTo(Cmd_ALL, 0);
+            Cmd_Frame = new byte[30];
+            Header.CopyTo(Cmd_Frame, 0);
 
-            Cmd_ALL[16] = 0x00;
-            Cmd_ALL[17] = 0x00;
-            Cmd_ALL[18] = 0x00;
-            Cmd_ALL[19] = 0x02;
+            Cmd_Frame[16] = 0x00;
+            Cmd_Frame[17] = 0x00;
+            Cmd_Frame[18] = 0x00;
+            Cmd_Frame[19] = 0x02;
 
-            Cmd_ALL[20] = 0x00;
-            Cmd_ALL[21] = 0x00;
-            Cmd_ALL[22] = 0x00;
-            Cmd_ALL[23] = 0x00;
-            Cmd_ALL[24] = 0x00;
-            Cmd_ALL[25] = 0x00;
-            Cmd_ALL[26] = 0x00;
-            Cmd_ALL[27] = 0x02;
-            Cmd_ALL[28] = 0x00;
+            Cmd_Frame[20] = 0x00;
+            Cmd_Frame[21] = 0x00;
+            Cmd_Frame[22] = 0x00;
+            Cmd_Frame[23] = 0x00;
+            Cmd_Frame[24] = 0x00;
+            Cmd_Frame[25] = 0x00;
+            Cmd_Frame[26] = 0x00;
+            Cmd_Frame[27] = 0x02;
+            Cmd_Frame[28] = 0x00;
 
-            t_All_Cmd[1] = Cmd_ALL;
+            t_All_Cmd[1] = Cmd_Frame;
 
-            Cmd_ALL = null;
+            Cmd_Frame = null;
 
-            Cmd_ALL = new byte[30];
-            Command.CopyTo(Cmd_ALL, 0);
+            Cmd_Frame = new byte[30];
+            Header.CopyTo(Cmd_Frame, 0);
 
-            Cmd_ALL[16] = 0x00;
-            Cmd_ALL[17] = 0x00;
-            Cmd_ALL[18] = 0x00;
-            Cmd_ALL[19] = 0x03;
+            Cmd_Frame[16] = 0x00;
+            Cmd_Frame[17] = 0x00;
+            Cmd_Frame[18] = 0x00;
+            Cmd_Frame[19] = 0x03;
 
-            Cmd_ALL[20] = 0x00;
-            Cmd_ALL[21] = 0x00;
-            Cmd_ALL[22] = 0x00;
-            Cmd_ALL[23] = 0x00;
-            Cmd_ALL[24] = 0x00;
-            Cmd_ALL[25] = 0x00;
-            Cmd_ALL[26] = 0x00;
-            Cmd_ALL[27] = 0x03;
-            Cmd_ALL[28] = 0x00;
+            Cmd_Frame[20] = 0x00;
+            Cmd_Frame[21] = 0x00;
+            Cmd_Frame[22] = 0x00;
+            Cmd_Frame[23] = 0x00;
+            Cmd_Frame[24] = 0x00;
+            Cmd_Frame[25] = 0x00;
+            Cmd_Frame[26] = 0x00;
+            Cmd_Frame[27] = 0x03;
+            Cmd_Frame[28] = 0x00;
 
-            t_All_Cmd[2] = Cmd_ALL;
+            t_All_Cmd[2] = Cmd_Frame;
 
-            Cmd_ALL = null;
-            Command = null;
+            Cmd_Frame = null;
+            Header = null;
 
             return t_All_Cmd;
         }

@@ -241,13 +241,13 @@ namespace DeviceConnect
             byte[][] _command = new byte[3][] { null, null, null };
 
             //GRAPHTEC-RD
-            byte[] _tmp = new byte[16] { 0x47, 0x52, 0x41, 0x50, 0x48, 0x54, 0x45, 0x43, 0x2d, 0x52, 0x44, 0x00, 0x00, 0x00, 0x00, 0x00 };
+            byte[] _header = new byte[16] { 0x47, 0x52, 0x41, 0x50, 0x48, 0x54, 0x45, 0x43, 0x2d, 0x52, 0x44, 0x00, 0x00, 0x00, 0x00, 0x00 };
 
 
             #region 電圧
             byte[] _CMD_0 = new byte[30];
             // CopyTo fills bytes 0 to 15 from the prefix; bytes 16 to 29 are then set one by one.
-            _tmp.CopyTo(_CMD_0, 0);
+            _header.CopyTo(_CMD_0, 0);
             _CMD_0[16] = 0x00;
             _CMD_0[17] = 0x00;
             _CMD_0[18] = 0x00;
@@ -268,7 +268,7 @@ namespace DeviceConnect
             #endregion
             #region 電流
             byte[] _CMD_1 = new byte[30];
-            _tmp.CopyTo(_CMD_1, 0);
+            _header.CopyTo(_CMD_1, 0);
             _CMD_1[16] = 0x00;
             _CMD_1[17] = 0x00;
             _CMD_1[18] = 0x00;
@@ -288,7 +288,7 @@ namespace DeviceConnect
             #endregion
             #region 異常フラグ
             byte[] _CMD_2 = new byte[30];
-            _tmp.CopyTo(_CMD_2, 0);
+            _header.CopyTo(_CMD_2, 0);
             _CMD_2[16] = 0x00;
             _CMD_2[17] = 0x00;
             _CMD_2[18] = 0x00;
@@ -307,7 +307,7 @@ namespace DeviceConnect
             _CMD_2 = null;
             #endregion
 
-            _tmp = null;
+            _header = null;
 
             return _command;
         }
